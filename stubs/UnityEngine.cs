@@ -1,0 +1,28 @@
+// A plain stand-in for the Unity engine, not the engine: only the members these scripts call.
+using System;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public class SerializeField : Attribute
+    {
+    }
+
+    public class MonoBehaviour
+    {
+        public void SendMessage(string methodName)
+        {
+            GetType().GetMethod(methodName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
+        }
+    }
+
+    public class GameObject
+    {
+        public bool activeSelf { get; private set; } = true;
+
+        public void SetActive(bool value)
+        {
+            activeSelf = value;
+        }
+    }
+}
