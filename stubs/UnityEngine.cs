@@ -1,10 +1,15 @@
 // A plain stand-in for the Unity engine, not the engine: only the members these scripts call.
 using System;
+using System.IO;
 using System.Reflection;
 
 namespace UnityEngine
 {
     public class SerializeField : Attribute
+    {
+    }
+
+    public class RuntimeInitializeOnLoadMethodAttribute : Attribute
     {
     }
 
@@ -23,6 +28,21 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             activeSelf = value;
+        }
+    }
+
+    public static class Application
+    {
+        public static string persistentDataPath
+        {
+            get { return Path.GetFullPath("persistent"); }
+        }
+    }
+
+    public static class PlayerPrefs
+    {
+        public static void Save()
+        {
         }
     }
 }
