@@ -3,7 +3,7 @@ using Undying;
 using UnityEngine;
 
 /// <summary>
-/// The desktop implementation, on System.IO; every path resolves under Application.persistentDataPath.
+/// The desktop implementation: paths resolve under Application.persistentDataPath.
 /// </summary>
 public class StandalonePlatformFileImpl : IPlatformFileImpl
 {

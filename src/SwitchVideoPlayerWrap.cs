@@ -1,8 +1,10 @@
 using System;
+using System.IO;
 using UnityEngine;
+using UnityEngine.Video;
 
 /// <summary>
-/// Playback methods have empty bodies, so OnVideoEnd is never raised from this class.
+/// Plays a movie from StreamingAssets on the quad and raises OnVideoEnd when it ends.
 /// </summary>
 public class SwitchVideoPlayerWrap : MonoBehaviour
 {
@@ -13,6 +15,11 @@ public class SwitchVideoPlayerWrap : MonoBehaviour
     [SerializeField]
     private GameObject quad;
 
+    [SerializeField]
+    private VideoPlayer videoPlayer;
+
+    private bool playing;
+
     private void Awake()
     {
         // Null-conditional keeps Awake from throwing when no quad is assigned in the inspector.
@@ -21,7 +28,11 @@ public class SwitchVideoPlayerWrap : MonoBehaviour
 
     private void Update()
     {
-        
+        if (playing && !videoPlayer.isPlaying && !videoPlayer.isPaused)
+        {
+            Stop();
+            OnVideoEnd?.Invoke();
+        }
     }
 
     public void Play()
@@ -31,17 +42,26 @@ public class SwitchVideoPlayerWrap : MonoBehaviour
 
     public void Play(string movieName)
     {
+        videoPlayer.url = Path.Combine(Application.streamingAssetsPath, movieName);
+        videoPlayer.Play();
+        quad?.SetActive(true);
+        playing = true;
     }
 
     public void Pause()
     {
+        videoPlayer.Pause();
     }
 
     public void Resume()
     {
+        videoPlayer.Play();
     }
 
     public void Stop()
     {
+        videoPlayer.Stop();
+        playing = false;
+        quad?.SetActive(false);
     }
 }
