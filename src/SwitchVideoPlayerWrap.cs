@@ -22,8 +22,8 @@ public class SwitchVideoPlayerWrap : MonoBehaviour
 
     private void Awake()
     {
-        // Null-conditional keeps Awake from throwing when no quad is assigned in the inspector.
-        quad?.SetActive(false);
+        // The engine's != null, unlike ?., sees an unassigned quad as null.
+        if (quad != null) quad.SetActive(false);
     }
 
     private void Update()
@@ -44,7 +44,7 @@ public class SwitchVideoPlayerWrap : MonoBehaviour
     {
         videoPlayer.url = Path.Combine(Application.streamingAssetsPath, movieName);
         videoPlayer.Play();
-        quad?.SetActive(true);
+        if (quad != null) quad.SetActive(true);
         playing = true;
     }
 
@@ -62,6 +62,6 @@ public class SwitchVideoPlayerWrap : MonoBehaviour
     {
         videoPlayer.Stop();
         playing = false;
-        quad?.SetActive(false);
+        if (quad != null) quad.SetActive(false);
     }
 }
